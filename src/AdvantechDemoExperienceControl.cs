@@ -112,16 +112,15 @@ namespace Advantech.WinCtlLib {
         /// <value>
         ///     <c>true</c> if [is valid demo travel]; otherwise, <c>false</c>.
         /// </value>
-        public Boolean IsValidDemoTravel { get { return (this.FreeExperiencedDay() < 0 || this.FreeExperiencedDay() > 14) ? false : true; } }
+        public Boolean IsValidDemoTravel { get { return (this.FreeExperiencedDay() < 0 || this.FreeExperiencedDay() > this.PermissionExperienceDay) ? false : true; } }
 
         /// <summary>
         /// Frees the experienced day.
         /// </summary>
         /// <returns></returns>
         public int FreeExperiencedDay() {
-            // Reports 14 on first run whatever PermissionExperienceDay holds.
             if (this.IsFirstTimeTravel)
-                return 14;
+                return this.PermissionExperienceDay;
 
             string readLicense = this.GetDemoLicense();
 
@@ -140,7 +139,6 @@ namespace Advantech.WinCtlLib {
         /// </summary>
         public void ShowDemoInformation() {
             string message;
-            // Counts above 14 are rejected as well as negative ones.
             if (!this.IsValidDemoTravel) {
                 // Stores the encoding of 1 Jan year 1, which is 366 days times the factor. Later
                 // runs then get a large negative count and stay expired.
