@@ -33,7 +33,7 @@ namespace Advantech.WinCtlLib
                 public DlgRegister( string i_szTitle, string i_szPhrase )
                 {
                     //
-                    // Required for WinControl Designer support
+                    // Required for Windows Form Designer support
                     //
                     InitializeComponent();
 
