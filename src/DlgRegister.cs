@@ -60,7 +60,7 @@ namespace Advantech.WinCtlLib
 			{
 				e.Handled = false;
 			}
-			else if (e.KeyChar==8)
+			else if (e.KeyChar==(char)Keys.Back)
 			{
 				e.Handled = false;
 			}

@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace Advantech.WinCtlLib.Tests {
@@ -54,7 +55,7 @@ namespace Advantech.WinCtlLib.Tests {
                 var demo = new AdvantechDemoExperienceControl(14, key.Path, "Demo");
 
                 Assert.Equal(new[] { "Demo Information" }, UiHelper.CloseMessageBoxes(() => demo.EnableDemoVersion()));
-                Assert.Equal((366 * 864000000000L).ToString(), Stored(key));
+                Assert.Equal((366 * TimeSpan.TicksPerDay).ToString(), Stored(key));
                 Assert.False(demo.IsValidDemoTravel);
             }
         }
