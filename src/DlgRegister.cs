@@ -15,7 +15,7 @@ namespace Advantech.WinCtlLib
                     set;
                 }
 
-                public delegate void ApplyDemoClick_EventHandler( bool m_Demo );
+                public delegate void ApplyDemoClick_EventHandler( bool i_bDemo );
                 public event ApplyDemoClick_EventHandler ApplyDemoClick;
 
                 public DlgRegister()
