@@ -112,7 +112,7 @@ namespace Advantech.WinCtlLib
 			this.PerformLayout();
 
         }
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Button buttonDemo;
         private System.Windows.Forms.TextBox textBoxCode4;
         private System.Windows.Forms.TextBox textBoxCode3;
